@@ -1,0 +1,13 @@
+/*
+ * Holds one shared XY offset, zero until some caller assigns it.
+ */
+using System.Runtime.CompilerServices;
+using System.Drawing;
+
+namespace Slicing
+{
+    public static class BedOrigin
+    {
+        public static PointF Offset = new PointF(0f, 0f);
+    }
+}

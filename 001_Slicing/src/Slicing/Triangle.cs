@@ -1,0 +1,53 @@
+/*
+ * Mesh triangle with three vertices and an optional colour, compared as an unordered set of
+ * vertices.
+ */
+using System;
+using System.Drawing;
+
+namespace Slicing
+{
+    public sealed partial class Triangle : IEquatable<Triangle>
+    {
+        public Vertex VertexA;
+        public Vertex VertexB;
+        public Vertex VertexC;
+        /// <summary>
+        /// Null means no tint has been assigned.
+        /// </summary>
+        private Color? tint;
+
+        public Color? Tint
+        {
+            get
+            {
+                return tint;
+            }
+            set
+            {
+                tint = value;
+            }
+        }
+
+        /// <summary>
+        /// True when ContainsVertex holds for each of the other triangle's three vertices, so order
+        /// does not matter.
+        /// </summary>
+        public bool Equals(Triangle other)
+        {
+            if (ContainsVertex(other.VertexA))
+            {
+                if (ContainsVertex(other.VertexB) && ContainsVertex(other.VertexC))
+                    return true;
+            }
+            return false;
+        }
+
+        public override int GetHashCode()
+        {
+            // XOR of the three vertex indices ignores their order.
+            int i = VertexA.VertexIndex;
+            return i.GetHashCode() ^ VertexB.VertexIndex.GetHashCode() ^ VertexC.VertexIndex.GetHashCode();
+        }
+    }
+}
