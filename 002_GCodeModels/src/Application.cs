@@ -24,6 +24,16 @@ namespace GCodeModels
         private bool isCancelled;
         private StreamWriter outputStream;
 
+        private List<Layer> modelLayers;
+        private List<List<ExtrusionLine>> supportLayers;
+        private List<List<ExtrusionLine>> supportInterfaceLayers;
+        private List<List<Line>> modelContourLayers;
+        private List<List<Line>> modelInvisibleContourLayers;
+        private List<Line> visibleInfillLines;
+        private List<Line> visibleTopInfillLines;
+        private List<Line> travels;
+        private List<List<List<Line>>> infillLayers;
+
         /// <summary>
         /// Handler chain for progress notifications; it changes only through the compare-and-swap
         /// loops in the ProgressEventArgs overloads of AddProgressHandler and
@@ -246,6 +256,7 @@ namespace GCodeModels
 
         private float progress;
         private int? currentLayer;
+        private List<List<Segment>> layerGroups;
 
         #endregion
 

@@ -1,7 +1,9 @@
 /*
- * Static holder for two private callbacks that take a polyline, one also returning an edge.
+ * Static holder for two private callbacks that take a polyline, one also returning an edge, and
+ * the conversion of path points to plain points.
  */
 using System;
+using System.Collections.Generic;
 
 namespace GCodeModels
 {
@@ -9,5 +11,13 @@ namespace GCodeModels
     {
         private static Action<Polyline> CheckSegmentsAroundPointIfAreExitPrimerSegment;
         private static Func<Polyline, int, Edge> CheckBackwordFloatingSegment;
+
+        /// <summary>
+        /// Returns the path points as plain points, in the same order.
+        /// </summary>
+        internal static List<Point> ToPoints(List<PathPoint> points)
+        {
+            return new List<Point>(points);
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace GCodeModels
     using System.Collections.Generic;
 
     using Melvidor.GCode.BinaryGCode;
-    using Melvidor.Slicing;
+    using Slicing;
 
     /// <summary>
     /// Binary block holding a printing area and optional counters.

@@ -14,6 +14,8 @@ namespace GCodeModels
         private int index;
         private double extrusion;
         private object payload;
+        private Point startPoint;
+        private Point endPoint;
 
         #endregion
 

@@ -21,6 +21,10 @@ namespace GCodeModels
         private static readonly string PLUSInfill;
         private static readonly string PLUSMINUSBrimInfill;
         private static readonly string PLUSMINUSBrimContour;
+        private static PointXY offset;
+
+        private Point origin;
+        private List<Line> controlObject;
 
         private float LineWidth;
         private float Z;

@@ -14,6 +14,10 @@ namespace GCodeModels
         #region Inner variables
 
         private double extrusion;
+        private ProcessParameter process;
+        private PartType partType;
+        private List<Point> points;
+        private float extrudeTemperature;
 
         #endregion
 
@@ -97,6 +101,12 @@ namespace GCodeModels
         public void SetExtrusion(double extrusion)
         {
             this.extrusion = extrusion;
+        }
+
+        public float ExtrudeTemperature
+        {
+            get { return this.extrudeTemperature; }
+            set { this.extrudeTemperature = value; }
         }
 
         /// <summary>

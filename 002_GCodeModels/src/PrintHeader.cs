@@ -9,6 +9,7 @@ namespace GCodeModels
 {
     using System;
     using System.Collections.Generic;
+    using System.IO;
 
     public sealed partial class PrintHeader
     {
@@ -71,6 +72,52 @@ namespace GCodeModels
             if (!TryParse(data))
             {
                 throw new ArgumentException(StringTable.Get(1809));
+            }
+        }
+
+        /// <summary>
+        /// Fills the fields from raw little-endian data, in the order they are declared: Label as a
+        /// length-prefixed string, then Version and Flags, the Int32 fields from Offset to
+        /// RetractCount, Mode, Level, Checksum and Device, and every remaining byte as the Payload.
+        /// </summary>
+        /// <param name="data">The raw data.</param>
+        /// <returns>False for null data or data too short to hold every field.</returns>
+        public bool TryParse(byte[] data)
+        {
+            if (data == null)
+            {
+                return false;
+            }
+
+            try
+            {
+                using (var reader = new BinaryReader(new MemoryStream(data)))
+                {
+                    this.Label = reader.ReadString();
+                    this.Version = reader.ReadByte();
+                    this.Flags = reader.ReadByte();
+                    this.Offset = reader.ReadInt32();
+                    this.Size = reader.ReadInt32();
+                    this.Speed = reader.ReadInt32();
+                    this.Temperature = reader.ReadInt32();
+                    this.Width = reader.ReadInt32();
+                    this.Height = reader.ReadInt32();
+                    this.Depth = reader.ReadInt32();
+                    this.Margin = reader.ReadInt32();
+                    this.Delay = reader.ReadInt32();
+                    this.RetractCount = reader.ReadInt32();
+                    this.Mode = reader.ReadByte();
+                    this.Level = reader.ReadByte();
+                    this.Checksum = reader.ReadByte();
+                    this.Device = (DeviceKind)reader.ReadByte();
+                    this.Payload = reader.ReadBytes(data.Length - (int)reader.BaseStream.Position);
+                }
+
+                return true;
+            }
+            catch (EndOfStreamException)
+            {
+                return false;
             }
         }
 

@@ -1,9 +1,12 @@
 /*
  * Keeps a lower and upper limit, a step and a shared number format string, together with a fixed
- * US-English culture.
+ * US-English culture, and moves the X, Y and Z values of a G-code line by the first, second and
+ * third of them.
  */
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace GCodeModels
 {
@@ -55,5 +58,23 @@ namespace GCodeModels
         }
 
         #endregion
+
+        /// <summary>
+        /// Yields the line with each X, Y and Z value before any ';' comment moved by minimum,
+        /// maximum and step, written with the shared format and culture; every other character
+        /// stays as it was.
+        /// </summary>
+        public IEnumerable<string> Format(string line)
+        {
+            int comment = line.IndexOf(';');
+            string code = comment < 0 ? line : line.Substring(0, comment);
+            string moved = Regex.Replace(code, @"([XYZ])([-+]?[0-9]*\.?[0-9]+)", match =>
+            {
+                double value = double.Parse(match.Groups[2].Value, NumberStyles.Float, culture);
+                double shift = match.Groups[1].Value == "X" ? this.minimum : match.Groups[1].Value == "Y" ? this.maximum : this.step;
+                return match.Groups[1].Value + (value + shift).ToString(format, culture);
+            });
+            yield return comment < 0 ? moved : moved + line.Substring(comment);
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace Animation
 
             this.AllSlices = newSlices;
 
-            this.thickness = source.Thickness;
+            this.m_thickness = source.Thickness;
             this.address = source.Address;
             this.color = source.Color;
             this.sourceSlices = source.AllSlices;
@@ -76,10 +76,8 @@ namespace Animation
 
             s.AllSlices = newSlices;
             s.Thickness = Thickness;
-            s.AllSlices = AllSlices;
             s.Index = Index;
 
-            s.AllSlices = AllSlices;
             s.Thickness = Thickness;
             return s;
         }

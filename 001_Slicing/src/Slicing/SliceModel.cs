@@ -5,6 +5,7 @@
  * returned list edits the layer. Only Contours feeds the extents; outlines, fills, supports and
  * the other lists never widen them. The lists start null until assigned.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
@@ -17,7 +18,7 @@ using Slicing;
 
 namespace Slicing
 {
-    public sealed partial class SliceModel
+    public sealed partial class SliceModel : ICloneable
     {
         /// <summary>
         /// Starts false, so a new layer counts as not valid until whatever fills it sets the flag.
@@ -46,6 +47,9 @@ namespace Slicing
         private List<LineSegment> platforms;
         private List<LineSegment> fillConnectors;
         private List<LineSegment> flatFacets;
+        private List<List<Corner>> contourCorners;
+        private List<Corner> fillCorners;
+        private List<List<Corner>> outlineCorners;
 
         public bool IsSelected
         {
@@ -344,6 +348,46 @@ namespace Slicing
                     return Contours.Min(segment => SegmentMinY(segment));
                 return 0;
             }
+        }
+
+        /// <summary>
+        /// Larger X of the segment's two ends.
+        /// </summary>
+        private static double SegmentMaxX(LineSegment segment)
+        {
+            return Math.Max(segment.Start.us(), segment.End.us());
+        }
+
+        /// <summary>
+        /// Larger Y of the segment's two ends.
+        /// </summary>
+        private static double SegmentMaxY(LineSegment segment)
+        {
+            return Math.Max(segment.Start.uu(), segment.End.uu());
+        }
+
+        /// <summary>
+        /// Smaller X of the segment's two ends.
+        /// </summary>
+        private static double SegmentMinX(LineSegment segment)
+        {
+            return Math.Min(segment.Start.us(), segment.End.us());
+        }
+
+        /// <summary>
+        /// Smaller Y of the segment's two ends.
+        /// </summary>
+        private static double SegmentMinY(LineSegment segment)
+        {
+            return Math.Min(segment.Start.uu(), segment.End.uu());
+        }
+
+        /// <summary>
+        /// Member-wise copy: the copy shares the original's lists.
+        /// </summary>
+        public object Clone()
+        {
+            return this.MemberwiseClone();
         }
     }
 }

@@ -43,6 +43,14 @@ namespace Slicing
             return false;
         }
 
+        /// <summary>
+        /// True when VertexA, VertexB or VertexC has the vertex index of v.
+        /// </summary>
+        public bool ContainsVertex(Vertex v)
+        {
+            return VertexA.VertexIndex == v.VertexIndex || VertexB.VertexIndex == v.VertexIndex || VertexC.VertexIndex == v.VertexIndex;
+        }
+
         public override int GetHashCode()
         {
             // XOR of the three vertex indices ignores their order.

@@ -10,6 +10,10 @@ namespace Slicing
 {
     public partial struct VertexTriple
     {
+        public Corner First;
+        public Corner Second;
+        public Corner Third;
+
         public VertexTriple(Corner v1, Corner v2, Corner v3)
         {
             First = v1;

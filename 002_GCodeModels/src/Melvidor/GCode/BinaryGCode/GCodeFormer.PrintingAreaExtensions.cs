@@ -1,7 +1,7 @@
 /*
  * Byte codes for the kind of path being printed. Values 0 to 15 name model, support, raft and
- * infill areas, 252 to 254 mark jump and retraction moves, and 255 means unknown. Any byte casts
- * to this type, including unnamed ones.
+ * infill areas, 16 is ZXP2_5, the area a new DataSegment starts with, 252 to 254 mark jump and
+ * retraction moves, and 255 means unknown. Any byte casts to this type, including unnamed ones.
  */
 namespace Melvidor.GCode.BinaryGCode
 {
@@ -23,6 +23,7 @@ namespace Melvidor.GCode.BinaryGCode
         RaftInterface = (byte)13, // 0x0D
         VisibleTopInfill = (byte)14, // 0x0E
         VisibleBottomInfill = (byte)15, // 0x0F
+        ZXP2_5 = (byte)16, // 0x10
         Jump = (byte)252, // 0xFC
         RetractionBack = (byte)253, // 0xFD
         RetractionForward = (byte)254, // 0xFE

@@ -1,0 +1,11 @@
+/*
+ * What a path does: travel, the default, or extrusion.
+ */
+namespace GCodeModels
+{
+    public enum ProcessParameter
+    {
+        travel,
+        extrusion
+    }
+}
