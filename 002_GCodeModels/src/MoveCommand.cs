@@ -138,11 +138,11 @@ namespace GCodeModels
 
             this._name = parts.Length > 1 ? parts[1] : string.Empty;
 
-            // A token is one or more letters followed by a value that starts with a digit and
-            // continues with digits, dots or minus signs. X-5 and X.5 do not match, so their field
-            // stays null, while X5-3 matches but makes double.Parse throw. Letters are
-            // case-sensitive, so x10 yields the key "x", which no lookup below reads.
-            var matches = Regex.Matches(gcodeRaw, @"([a-zA-Z]+)([0-9][0-9\.\-]*)");
+            // A token is one or more letters followed by a value that starts with a digit, or a
+            // minus sign and a digit, and continues with digits, dots or minus signs. X.5 does not
+            // match, so its field stays null, while X5-3 matches but makes double.Parse throw.
+            // Letters are case-sensitive, so x10 yields the key "x", which no lookup below reads.
+            var matches = Regex.Matches(gcodeRaw, @"([a-zA-Z]+)(-?[0-9][0-9\.\-]*)");
 
             var path = new Dictionary<string, string>();
 

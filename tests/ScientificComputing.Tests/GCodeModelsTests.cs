@@ -34,6 +34,10 @@ namespace ScientificComputing.Tests
             move.X = 1;
             Assert.Equal(10, clone.X);
             Assert.Equal("1500,10,2.5,0.3,left", clone.ToString());
+
+            MoveCommand negative = new MoveCommand("X-10Y-2.5Z0.3");
+            Assert.Equal(-10, negative.X);
+            Assert.Equal(-2.5, negative.Layers);
         }
 
         [Fact]

@@ -30,7 +30,9 @@ namespace ScientificComputing.Tests
             config.Slicing.SLICE_THICKNESS = 1f;
             config.Slicing.LINE_NOOZLE = false;
             config.RaftLayer.RAFT_BOTTOM_LAYERS = 9;
+            File.SetAttributes(path, FileAttributes.ReadOnly);
             sConfiguration.Read(path);
+            File.SetAttributes(path, FileAttributes.Normal);
             Assert.Equal(0.25f, config.Slicing.SLICE_THICKNESS);
             Assert.True(config.Slicing.LINE_NOOZLE);
             Assert.Equal(3, config.RaftLayer.RAFT_BOTTOM_LAYERS);

@@ -879,7 +879,7 @@ namespace Melvidor.Data
 		/// </summary>
 		public static sConfiguration Read(string file)
 		{
-			using (Stream fs = new FileStream(file, FileMode.Open, FileAccess.ReadWrite))
+			using (Stream fs = new FileStream(file, FileMode.Open, FileAccess.Read))
 			{
 				// Returning inside using still disposes the stream, and it does so only after
 				// deserialization has finished.
