@@ -63,7 +63,7 @@ namespace Slicing
         {
             get
             {
-                return (float)PointMath.va(Start, End);
+                return (float)PointMath.Distance(Start, End);
             }
         }
 
@@ -71,14 +71,14 @@ namespace Slicing
         {
             get
             {
-                return (float)PointMath.vb(Start, End);
+                return (float)PointMath.Direction(Start, End);
             }
         }
 
         public object Clone()
         {
-            var point1 = new Point3D(Start.us(), Start.uu(), Start.uw());
-            var point2 = new Point3D(End.us(), End.uu(), End.uw());
+            var point1 = new Point3D(Start.GetX(), Start.GetY(), Start.GetZ());
+            var point2 = new Point3D(End.GetX(), End.GetY(), End.GetZ());
 
             var c = new LineSegment(point1, point2, Kind);
             c.Role = role;
@@ -91,14 +91,14 @@ namespace Slicing
         /// </summary>
         public override bool Equals(object obj)
         {
-            // Compares us() and uu() of Start with Start and of End with End, ignoring Kind and
+            // Compares GetX() and GetY() of Start with Start and of End with End, ignoring Kind and
             // Role, so a segment and its reversed copy are unequal.
             var l = obj as LineSegment;
 
             if (l == null)
                 return false;
 
-            if (Start.us() == l.Start.us() && Start.uu() == l.Start.uu() && End.us() == l.End.us() && End.uu() == l.End.uu())
+            if (Start.GetX() == l.Start.GetX() && Start.GetY() == l.Start.GetY() && End.GetX() == l.End.GetX() && End.GetY() == l.End.GetY())
                 return true;
 
             return false;

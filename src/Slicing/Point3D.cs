@@ -1,6 +1,6 @@
 /*
- * Point with x, y and z coordinates, set once by the constructor and read through us(), uu() and
- * uw(). The hash uses x and y only, as LineSegment compares ends by those two.
+ * Point with x, y and z coordinates, set once by the constructor and read through GetX(), GetY() and
+ * GetZ(). The hash uses x and y only, as LineSegment compares ends by those two.
  */
 using System.Globalization;
 
@@ -22,7 +22,7 @@ namespace Slicing
         /// <summary>
         /// Returns the X coordinate.
         /// </summary>
-        public double us()
+        public double GetX()
         {
             return this.x;
         }
@@ -30,7 +30,7 @@ namespace Slicing
         /// <summary>
         /// Returns the Y coordinate.
         /// </summary>
-        public double uu()
+        public double GetY()
         {
             return this.y;
         }
@@ -38,7 +38,7 @@ namespace Slicing
         /// <summary>
         /// Returns the Z coordinate.
         /// </summary>
-        public double uw()
+        public double GetZ()
         {
             return this.z;
         }

@@ -10,20 +10,20 @@ namespace Slicing
         /// <summary>
         /// Returns the distance between a and b.
         /// </summary>
-        public static double va(Point3D a, Point3D b)
+        public static double Distance(Point3D a, Point3D b)
         {
-            double dx = b.us() - a.us();
-            double dy = b.uu() - a.uu();
-            double dz = b.uw() - a.uw();
+            double dx = b.GetX() - a.GetX();
+            double dy = b.GetY() - a.GetY();
+            double dz = b.GetZ() - a.GetZ();
             return Math.Sqrt(dx * dx + dy * dy + dz * dz);
         }
 
         /// <summary>
         /// Returns the direction from a to b in the XY plane, in radians.
         /// </summary>
-        public static double vb(Point3D a, Point3D b)
+        public static double Direction(Point3D a, Point3D b)
         {
-            return Math.Atan2(b.uu() - a.uu(), b.us() - a.us());
+            return Math.Atan2(b.GetY() - a.GetY(), b.GetX() - a.GetX());
         }
     }
 }

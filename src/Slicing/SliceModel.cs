@@ -355,7 +355,7 @@ namespace Slicing
         /// </summary>
         private static double SegmentMaxX(LineSegment segment)
         {
-            return Math.Max(segment.Start.us(), segment.End.us());
+            return Math.Max(segment.Start.GetX(), segment.End.GetX());
         }
 
         /// <summary>
@@ -363,7 +363,7 @@ namespace Slicing
         /// </summary>
         private static double SegmentMaxY(LineSegment segment)
         {
-            return Math.Max(segment.Start.uu(), segment.End.uu());
+            return Math.Max(segment.Start.GetY(), segment.End.GetY());
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace Slicing
         /// </summary>
         private static double SegmentMinX(LineSegment segment)
         {
-            return Math.Min(segment.Start.us(), segment.End.us());
+            return Math.Min(segment.Start.GetX(), segment.End.GetX());
         }
 
         /// <summary>
@@ -379,7 +379,7 @@ namespace Slicing
         /// </summary>
         private static double SegmentMinY(LineSegment segment)
         {
-            return Math.Min(segment.Start.uu(), segment.End.uu());
+            return Math.Min(segment.Start.GetY(), segment.End.GetY());
         }
 
         /// <summary>

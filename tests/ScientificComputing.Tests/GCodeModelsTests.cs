@@ -171,7 +171,7 @@ namespace ScientificComputing.Tests
             Polyline path = new Polyline(new List<PathPoint> { new PathPoint(0, 0, 0, ProcessParameter.extrusion), new PathPoint(2, 1, 0, ProcessParameter.travel) });
             Assert.Equal(ProcessParameter.extrusion, path.GetProcess());
             Assert.Equal(ProcessParameter.extrusion, path.GetPartType());
-            Assert.Equal(2, path.GetLastPoint().us());
+            Assert.Equal(2, path.GetLastPoint().GetX());
 
             path.SetExtrusion(1.5);
             Polyline clone = (Polyline)path.Clone();

@@ -125,7 +125,7 @@ namespace ScientificComputing.Tests
 
             LineSegment clone = (LineSegment)segment.Clone();
             segment.End = new Point3D(9, 9, 9);
-            Assert.Equal(4, clone.End.us());
+            Assert.Equal(4, clone.End.GetX());
             Assert.Equal(FacetKind.Wall, clone.Kind);
             Assert.Equal(EdgeRole.Secondary, clone.Role);
 
