@@ -16,12 +16,12 @@ namespace Slicing
         /// <summary>
         /// Name of the STL file that Load reads.
         /// </summary>
-        protected string dz;
+        protected string fileName;
         /// <summary>
         /// Least and greatest Z.
         /// </summary>
-        protected double ea;
-        protected double ef;
+        protected double minZ;
+        protected double maxZ;
         private double minX;
         private double maxX;
         private double minY;
@@ -32,12 +32,12 @@ namespace Slicing
         public abstract double MaxPlanarDimension { get; }
 
         /// <summary>
-        /// Reads the vertices of the file named by dz; a file without vertices leaves every bound
-        /// at 0.
+        /// Reads the vertices of the file named by fileName; a file without vertices leaves every
+        /// bound at 0.
         /// </summary>
         protected void Load()
         {
-            byte[] data = File.ReadAllBytes(dz);
+            byte[] data = File.ReadAllBytes(fileName);
             List<double[]> vertices = new List<double[]>();
 
             if (data.Length >= 84 && data.Length == 84 + 50L * BitConverter.ToUInt32(data, 80))
@@ -71,15 +71,15 @@ namespace Slicing
                 maxX = i == 0 ? p[0] : Math.Max(maxX, p[0]);
                 minY = i == 0 ? p[1] : Math.Min(minY, p[1]);
                 maxY = i == 0 ? p[1] : Math.Max(maxY, p[1]);
-                ea = i == 0 ? p[2] : Math.Min(ea, p[2]);
-                ef = i == 0 ? p[2] : Math.Max(ef, p[2]);
+                minZ = i == 0 ? p[2] : Math.Min(minZ, p[2]);
+                maxZ = i == 0 ? p[2] : Math.Max(maxZ, p[2]);
             }
         }
 
         /// <summary>
         /// Least X.
         /// </summary>
-        protected double fp()
+        protected double GetMinX()
         {
             return minX;
         }
@@ -87,7 +87,7 @@ namespace Slicing
         /// <summary>
         /// Greatest X.
         /// </summary>
-        protected double fr()
+        protected double GetMaxX()
         {
             return maxX;
         }
@@ -95,7 +95,7 @@ namespace Slicing
         /// <summary>
         /// Least Y.
         /// </summary>
-        protected double ft()
+        protected double GetMinY()
         {
             return minY;
         }
@@ -103,7 +103,7 @@ namespace Slicing
         /// <summary>
         /// Greatest Y.
         /// </summary>
-        protected double fv()
+        protected double GetMaxY()
         {
             return maxY;
         }

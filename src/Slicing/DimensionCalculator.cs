@@ -23,7 +23,7 @@ namespace Slicing
         {
             numberFormat.NumberDecimalSeparator = ".";
             // The filename is stored before Load is called, so it is in place when Load runs.
-            dz = filename;
+            fileName = filename;
             Load();
         }
 
@@ -32,7 +32,7 @@ namespace Slicing
             get
             {
                 // Largest of three spans; for example, spans 10, 40 and 25 give 40.
-                return Math.Max(fr() - fp(), Math.Max(fv() - ft(), ef - ea));
+                return Math.Max(GetMaxX() - GetMinX(), Math.Max(GetMaxY() - GetMinY(), maxZ - minZ));
             }
         }
 
@@ -41,7 +41,7 @@ namespace Slicing
             get
             {
                 //maximum span
-                return Math.Max(fr() - fp(), fv() - ft());
+                return Math.Max(GetMaxX() - GetMinX(), GetMaxY() - GetMinY());
             }
         }
     }
