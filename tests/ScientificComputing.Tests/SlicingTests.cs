@@ -198,8 +198,8 @@ namespace ScientificComputing.Tests
             ChainLink third = new ChainLink(null);
             ChainLink second = new ChainLink(third);
             ChainLink first = new ChainLink(second);
-            Assert.Equal(new[] { first, second, third }, new s(first).Links());
-            Assert.Empty(new s(null).Links());
+            Assert.Equal(new[] { first, second, third }, new SlicedModel(first).Links());
+            Assert.Empty(new SlicedModel(null).Links());
         }
 
         #endregion

@@ -3,11 +3,11 @@
  */
 namespace Slicing
 {
-    public sealed class s
+    public sealed class SlicedModel
     {
         private ChainLink firstLink;
 
-        public s(ChainLink firstLink)
+        public SlicedModel(ChainLink firstLink)
         {
             this.firstLink = firstLink;
         }

@@ -36,7 +36,7 @@ namespace Slicing
         /// <summary>
         /// Returns all links of a chain
         /// </summary>
-        public static IEnumerable<ChainLink> Links(this s slicedModel)
+        public static IEnumerable<ChainLink> Links(this SlicedModel slicedModel)
         {
             // Each enumeration restarts from FirstLink and follows NextLink until it returns null,
             // so a model with no first link yields nothing.
