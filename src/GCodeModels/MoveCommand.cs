@@ -49,15 +49,15 @@ namespace GCodeModels
         /// Every field is nullable: null means the letter was absent, and ToString then skips that
         /// field.
         /// </summary>
-        private int? _copies;
+        private int? _feedRate;
 
         private double? _x;
 
-        private double? _layers;
+        private double? _y;
 
-        private double? _offsetY;
+        private double? _z;
 
-        private double? _feedRate;
+        private double? _extrusion;
 
         private double? _temperatureSetpoint;
 
@@ -88,31 +88,31 @@ namespace GCodeModels
         /// <summary>
         /// Initializes a new instance of the <see cref="MoveCommand"/> class.
         /// </summary>
-        /// <param name="copies">The copies.</param>
+        /// <param name="feedRate">The feed rate.</param>
         /// <param name="x">The x.</param>
-        /// <param name="layers">The layers.</param>
-        /// <param name="offsetY">The offset Y.</param>
+        /// <param name="y">The y.</param>
+        /// <param name="z">The z.</param>
         /// <param name="speedZ">The speed Z.</param>
         /// <param name="pressure">The pressure.</param>
         /// <param name="name">The name.</param>
         /// <param name="nOzzle">The n ozzle.</param>
         /// <param name="pauseDelay">The pause delay.</param>
-        /// <param name="feedRate">The feed rate.</param>
+        /// <param name="extrusion">The extrusion.</param>
         /// <param name="temperatureSetpoint">The temperature setpoint.</param>
-        public MoveCommand(int? copies, double? x = null, double? layers = null, double? offsetY = null, int? speedZ = null, double? pressure = null, string name = null, int? nOzzle = null, double? pauseDelay = null, double? feedRate = null, double? temperatureSetpoint = null)
+        public MoveCommand(int? feedRate, double? x = null, double? y = null, double? z = null, int? speedZ = null, double? pressure = null, string name = null, int? nOzzle = null, double? pauseDelay = null, double? extrusion = null, double? temperatureSetpoint = null)
         {
             // Arguments are stored as given. The parameter order differs from the field order:
-            // speedZ comes before pressure, and feedRate and temperatureSetpoint come last.
-            _copies = copies;
+            // speedZ comes before pressure, and extrusion and temperatureSetpoint come last.
+            _feedRate = feedRate;
             _x = x;
-            _layers = layers;
-            _offsetY = offsetY;
+            _y = y;
+            _z = z;
             _speedZ = speedZ;
             _pressure = pressure;
             _name = name;
             _nOzzle = nOzzle;
             _pauseDelay = pauseDelay;
-            _feedRate = feedRate;
+            _extrusion = extrusion;
             _temperatureSetpoint = temperatureSetpoint;
         }
 
@@ -144,68 +144,68 @@ namespace GCodeModels
             // Letters are case-sensitive, so x10 yields the key "x", which no lookup below reads.
             var matches = Regex.Matches(gcodeRaw, @"([a-zA-Z]+)(-?[0-9][0-9\.\-]*)");
 
-            var path = new Dictionary<string, string>();
+            var tokens = new Dictionary<string, string>();
 
             foreach (Match m in matches)
             {
                 // The first occurrence of a letter wins: "X1X2" sets X to 1 and ignores X2.
-                if (!path.ContainsKey(m.Groups[1].Value))
+                if (!tokens.ContainsKey(m.Groups[1].Value))
                 {
-                    path.Add(m.Groups[1].Value, m.Groups[2].Value);
+                    tokens.Add(m.Groups[1].Value, m.Groups[2].Value);
                 }
             }
 
-            // The letters map as F to Copies, X to X, Y to Layers, Z to OffsetY, E to FeedRate, B
-            // to TemperatureSetpoint, C to SpeedZ, D to Pressure, N to NOzzle and R to PauseDelay.
+            // The letters map as F to FeedRate, X to X, Y to Y, Z to Z, E to Extrusion, B to
+            // TemperatureSetpoint, C to SpeedZ, D to Pressure, N to NOzzle and R to PauseDelay.
             // F, C and N use int.Parse, so a value such as F1.5 throws FormatException.
-            if (path.ContainsKey("F"))
+            if (tokens.ContainsKey("F"))
             {
-                Copies = int.Parse(path["F"], _formatProvider);
+                FeedRate = int.Parse(tokens["F"], _formatProvider);
             }
 
-            if (path.ContainsKey("X"))
+            if (tokens.ContainsKey("X"))
             {
-                X = double.Parse(path["X"], _formatProvider);
+                X = double.Parse(tokens["X"], _formatProvider);
             }
 
-            if (path.ContainsKey("Y"))
+            if (tokens.ContainsKey("Y"))
             {
-                Layers = double.Parse(path["Y"], _formatProvider);
+                Y = double.Parse(tokens["Y"], _formatProvider);
             }
 
-            if (path.ContainsKey("Z"))
+            if (tokens.ContainsKey("Z"))
             {
-                OffsetY = double.Parse(path["Z"], _formatProvider);
+                Z = double.Parse(tokens["Z"], _formatProvider);
             }
 
-            if (path.ContainsKey("E"))
+            if (tokens.ContainsKey("E"))
             {
-                FeedRate = double.Parse(path["E"], _formatProvider);
+                Extrusion = double.Parse(tokens["E"], _formatProvider);
             }
 
-            if (path.ContainsKey("B"))
+            if (tokens.ContainsKey("B"))
             {
-                TemperatureSetpoint = double.Parse(path["B"], _formatProvider);
+                TemperatureSetpoint = double.Parse(tokens["B"], _formatProvider);
             }
 
-            if (path.ContainsKey("C"))
+            if (tokens.ContainsKey("C"))
             {
-                SpeedZ = int.Parse(path["C"], _formatProvider);
+                SpeedZ = int.Parse(tokens["C"], _formatProvider);
             }
 
-            if (path.ContainsKey("D"))
+            if (tokens.ContainsKey("D"))
             {
-                Pressure = double.Parse(path["D"], _formatProvider);
+                Pressure = double.Parse(tokens["D"], _formatProvider);
             }
 
-            if (path.ContainsKey("N"))
+            if (tokens.ContainsKey("N"))
             {
-                NOzzle = int.Parse(path["N"], _formatProvider);
+                NOzzle = int.Parse(tokens["N"], _formatProvider);
             }
 
-            if (path.ContainsKey("R"))
+            if (tokens.ContainsKey("R"))
             {
-                PauseDelay = double.Parse(path["R"], _formatProvider);
+                PauseDelay = double.Parse(tokens["R"], _formatProvider);
             }
         }
 
@@ -223,16 +223,16 @@ namespace GCodeModels
         }
 
         /// <summary>
-        /// Gets or sets the copies.
+        /// Gets or sets the feed rate.
         /// </summary>
-        public int? Copies {
+        public int? FeedRate {
             get
             {
-                return this._copies;
+                return this._feedRate;
             }
             set
             {
-                this._copies = value;
+                this._feedRate = value;
             }
         }
 
@@ -252,48 +252,48 @@ namespace GCodeModels
         }
 
         /// <summary>
-        /// Gets or sets the layers.
+        /// Gets or sets the Y.
         /// </summary>
-        public double? Layers
+        public double? Y
         {
             get
             {
-                return this._layers;
+                return this._y;
             }
             set
             {
-                this._layers = value;
+                this._y = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets the offset Y.
+        /// Gets or sets the Z.
         /// </summary>
-        public double? OffsetY
+        public double? Z
         {
             get
             {
-                return this._offsetY;
+                return this._z;
             }
             set
             {
-                this._offsetY = value;
+                this._z = value;
             }
         }
 
         /// <summary>
-        /// Gets or sets the feed rate.
+        /// Gets or sets the extrusion.
         /// </summary>
-        public double? FeedRate
+        public double? Extrusion
         {
             get
             {
-                return this._feedRate;
+                return this._extrusion;
             }
 
             set
             {
-                this._feedRate = value;
+                this._extrusion = value;
             }
         }
         /// <summary>
@@ -392,63 +392,63 @@ namespace GCodeModels
         {
             // Fields are appended in this fixed order, not in the order they appeared in a parsed
             // line. Each one goes through a StringTable format string and the en-US provider.
-            var path = new List<string>();
+            var parts = new List<string>();
 
-            if (this.Copies.HasValue)
+            if (this.FeedRate.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(1933), this.Copies));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(1933), this.FeedRate));
             }
 
             if (this.X.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(1942), this.X.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(1942), this.X.Value));
             }
 
-            if (this.Layers.HasValue)
+            if (this.Y.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(1965), this.Layers.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(1965), this.Y.Value));
             }
 
-            if (this.OffsetY.HasValue)
+            if (this.Z.HasValue)
             {
-                // Only OffsetY is rounded, to two decimals. Math.Round defaults to
+                // Only Z is rounded, to two decimals. Math.Round defaults to
                 // round-half-to-even, so 0.125 is written as 0.12.
-                path.Add(string.Format(_formatProvider, StringTable.Get(1988), Math.Round(this.OffsetY.Value,2)));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(1988), Math.Round(this.Z.Value,2)));
             }
 
-            if (this.FeedRate.HasValue)
+            if (this.Extrusion.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(2011), this.FeedRate.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(2011), this.Extrusion.Value));
             }
 
             if (this.TemperatureSetpoint.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(2034), this.TemperatureSetpoint.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(2034), this.TemperatureSetpoint.Value));
             }
 
             if (this.SpeedZ.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(2057), this.SpeedZ.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(2057), this.SpeedZ.Value));
             }
 
             if (this.Pressure.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(2066), this.Pressure.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(2066), this.Pressure.Value));
             }
 
             if (this.NOzzle.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(2089), this.NOzzle.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(2089), this.NOzzle.Value));
             }
 
             if (this.PauseDelay.HasValue)
             {
-                path.Add(string.Format(_formatProvider, StringTable.Get(2098), this.PauseDelay.Value));
+                parts.Add(string.Format(_formatProvider, StringTable.Get(2098), this.PauseDelay.Value));
             }
 
             // When no numeric field is set the result is empty, and Name is dropped even if it
             // holds text.
-            if (path.Count == 0)
+            if (parts.Count == 0)
             {
                 return string.Empty;
             }
@@ -460,19 +460,19 @@ namespace GCodeModels
                 // name adds nothing.
                 if (this.Name != null)
                 {
-                    var isPathSourceKnown = _splitters.Any(s => this.Name?.Contains(s) == true);
+                    var hasSeparator = _splitters.Any(s => this.Name?.Contains(s) == true);
 
-                    if (isPathSourceKnown)
+                    if (hasSeparator)
                     {
-                        path.Add(this.Name);
+                        parts.Add(this.Name);
                     }
                     else
                     {
-                        path.Add(StringTable.Get(2121) + this.Name);
+                        parts.Add(StringTable.Get(2121) + this.Name);
                     }
                 }
 
-                return string.Join(",", path);
+                return string.Join(",", parts);
             }
         }
 
@@ -486,7 +486,7 @@ namespace GCodeModels
             // fields hold nullable values and an immutable string, so the clone shares nothing
             // mutable with the original. The arguments follow the constructor's parameter order,
             // not the field order.
-            return new MoveCommand(_copies, _x, _layers, _offsetY, _speedZ, _pressure, _name, _nOzzle, _pauseDelay, _feedRate, _temperatureSetpoint);
+            return new MoveCommand(_feedRate, _x, _y, _z, _speedZ, _pressure, _name, _nOzzle, _pauseDelay, _extrusion, _temperatureSetpoint);
         }
     }
 }

@@ -23,10 +23,10 @@ namespace ScientificComputing.Tests
             MoveCommand move = new MoveCommand("X10Y2.5X7Z0.3F1500;left");
 
             Assert.Equal(10, move.X);
-            Assert.Equal(2.5, move.Layers);
-            Assert.Equal(0.3, move.OffsetY);
-            Assert.Equal(1500, move.Copies);
-            Assert.Null(move.FeedRate);
+            Assert.Equal(2.5, move.Y);
+            Assert.Equal(0.3, move.Z);
+            Assert.Equal(1500, move.FeedRate);
+            Assert.Null(move.Extrusion);
             Assert.Equal("left", move.Name);
             Assert.Equal("1500,10,2.5,0.3,left", move.ToString());
 
@@ -37,7 +37,7 @@ namespace ScientificComputing.Tests
 
             MoveCommand negative = new MoveCommand("X-10Y-2.5Z0.3");
             Assert.Equal(-10, negative.X);
-            Assert.Equal(-2.5, negative.Layers);
+            Assert.Equal(-2.5, negative.Y);
         }
 
         [Fact]
