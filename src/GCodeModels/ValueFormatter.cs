@@ -1,7 +1,6 @@
 /*
- * Keeps a lower and upper limit, a step and a shared number format string, together with a fixed
- * US-English culture, and moves the X, Y and Z values of a G-code line by the first, second and
- * third of them.
+ * Keeps an X, Y and Z offset and a shared number format string, together with a fixed US-English
+ * culture, and moves the X, Y and Z values of a G-code line by those offsets.
  */
 using System;
 using System.Collections.Generic;
@@ -20,26 +19,26 @@ namespace GCodeModels
         private double upperBound;
         private static string format;
         /// <summary>
-        /// Field initializers run before the constructor body, so the NumberCodec values for
-        /// minimum, maximum and step are always replaced by the constructor arguments.
+        /// Field initializers run before the constructor body, so the NumberCodec values for the
+        /// three offsets are always replaced by the constructor arguments.
         /// </summary>
         private int firstCount = NumberCodec.GetInt(4480);
         private int secondCount = NumberCodec.GetInt(4484);
-        private double minimum = NumberCodec.GetDouble(4488);
-        private double maximum = NumberCodec.GetDouble(4496);
-        private double step = NumberCodec.GetDouble(4504);
+        private double xOffset = NumberCodec.GetDouble(4488);
+        private double yOffset = NumberCodec.GetDouble(4496);
+        private double zOffset = NumberCodec.GetDouble(4504);
 
         #endregion
 
         /// <summary>
         /// format is static, so each new formatter replaces the format used by all existing ones.
-        /// With the defaults, step is 0.05 and format is 0.0000.
+        /// With the defaults, zOffset is 0.05 and format is 0.0000.
         /// </summary>
-        public ValueFormatter(double minimum, double maximum, double step = 0.05, string format = "0.0000")
+        public ValueFormatter(double xOffset, double yOffset, double zOffset = 0.05, string format = "0.0000")
         {
-            this.minimum = minimum;
-            this.maximum = maximum;
-            this.step = step;
+            this.xOffset = xOffset;
+            this.yOffset = yOffset;
+            this.zOffset = zOffset;
             ValueFormatter.format = format;
         }
 
@@ -47,21 +46,21 @@ namespace GCodeModels
 
         #region Getters and Setters
 
-        public double GetMinimum()
+        public double GetXOffset()
         {
-            return this.minimum;
+            return this.xOffset;
         }
 
-        public double GetMaximum()
+        public double GetYOffset()
         {
-            return this.maximum;
+            return this.yOffset;
         }
 
         #endregion
 
         /// <summary>
-        /// Yields the line with each X, Y and Z value before any ';' comment moved by minimum,
-        /// maximum and step, written with the shared format and culture; every other character
+        /// Yields the line with each X, Y and Z value before any ';' comment moved by xOffset,
+        /// yOffset and zOffset, written with the shared format and culture; every other character
         /// stays as it was.
         /// </summary>
         public IEnumerable<string> Format(string line)
@@ -71,7 +70,7 @@ namespace GCodeModels
             string moved = Regex.Replace(code, @"([XYZ])([-+]?[0-9]*\.?[0-9]+)", match =>
             {
                 double value = double.Parse(match.Groups[2].Value, NumberStyles.Float, culture);
-                double shift = match.Groups[1].Value == "X" ? this.minimum : match.Groups[1].Value == "Y" ? this.maximum : this.step;
+                double shift = match.Groups[1].Value == "X" ? this.xOffset : match.Groups[1].Value == "Y" ? this.yOffset : this.zOffset;
                 return match.Groups[1].Value + (value + shift).ToString(format, culture);
             });
             yield return comment < 0 ? moved : moved + line.Substring(comment);
