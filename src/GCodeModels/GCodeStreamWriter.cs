@@ -10,16 +10,16 @@ namespace GCodeModels
 {
     public sealed class GCodeStreamWriter : StreamWriter
     {
-        private static readonly string[] tempSToSplit;
+        private static readonly string[] separators;
 
         private ValueFormatter formatter;
 
         #region Constructors
 
-        public GCodeStreamWriter(Stream stream, double Xoffset, double Yoffset, double Zoffset)
+        public GCodeStreamWriter(Stream stream, double xOffset, double yOffset, double zOffset)
             : base(stream)
         {
-            this.formatter = new ValueFormatter(Xoffset, Yoffset, Zoffset, StringTable.Get(2953));
+            this.formatter = new ValueFormatter(xOffset, yOffset, zOffset, StringTable.Get(2953));
         }
         #endregion
 
@@ -27,10 +27,9 @@ namespace GCodeModels
         {
             // The size of the separator array and the slots of its two entries come from
             // NumberCodec; one entry is the Windows line break.
-            string[] temp_s = StringArrays.Create(NumberCodec.GetInt(9240));
-            temp_s[NumberCodec.GetInt(9244)] = "\r\n";
-            temp_s[NumberCodec.GetInt(9248)] = StringTable.Get(2966);
-            GCodeStreamWriter.tempSToSplit = temp_s;
+            separators = StringArrays.Create(NumberCodec.GetInt(9240));
+            separators[NumberCodec.GetInt(9244)] = "\r\n";
+            separators[NumberCodec.GetInt(9248)] = StringTable.Get(2966);
         }
 
         /// <summary>
@@ -42,7 +41,7 @@ namespace GCodeModels
         {
             if (value == null)
                 return;
-            string[] lines = value.Split(tempSToSplit, (StringSplitOptions)NumberCodec.GetInt(9228));
+            string[] lines = value.Split(separators, (StringSplitOptions)NumberCodec.GetInt(9228));
             for (int i = NumberCodec.GetInt(9232); i < lines.Length; i += NumberCodec.GetInt(9236))
             {
                 foreach (string formatted in this.formatter.Format(lines[i]))
