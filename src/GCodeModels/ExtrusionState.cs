@@ -43,9 +43,9 @@ namespace GCodeModels
         static ExtrusionState()
         {
             ci = CultureInfo.GetCultureInfo("en-US");
-            MINUSBrimInfill = AreaLookup.Format((PrintingArea)(byte)NumberCodec.GetInt(8304), (char)NumberCodec.GetInt(8308), (char)NumberCodec.GetInt(8312), NumberCodec.GetInt(8316) != 0);
-            MINUSBrimContour = AreaLookup.Format((PrintingArea)(byte)NumberCodec.GetInt(8320), (char)NumberCodec.GetInt(8324), (char)NumberCodec.GetInt(8328), NumberCodec.GetInt(8332) != 0);
-            MINUSRaftInfill = AreaLookup.Format((PrintingArea)(byte)NumberCodec.GetInt(8336), (char)NumberCodec.GetInt(8340), (char)NumberCodec.GetInt(8344), NumberCodec.GetInt(8348) != 0);
+            MINUSBrimInfill = AreaLookup.Format((PrintingArea)NumberCodec.GetInt(8304), (char)NumberCodec.GetInt(8308), (char)NumberCodec.GetInt(8312), NumberCodec.GetInt(8316) != 0);
+            MINUSBrimContour = AreaLookup.Format((PrintingArea)NumberCodec.GetInt(8320), (char)NumberCodec.GetInt(8324), (char)NumberCodec.GetInt(8328), NumberCodec.GetInt(8332) != 0);
+            MINUSRaftInfill = AreaLookup.Format((PrintingArea)NumberCodec.GetInt(8336), (char)NumberCodec.GetInt(8340), (char)NumberCodec.GetInt(8344), NumberCodec.GetInt(8348) != 0);
         }
 
         #region Getters and Setters

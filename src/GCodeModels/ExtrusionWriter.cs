@@ -41,15 +41,14 @@ namespace GCodeModels
         #region Constructors
         /// <summary>
         /// The temperature is read from one element of ControlObject, chosen by a NumberCodec
-        /// index. That element must be an ExtrusionLine, or the cast throws InvalidCastException,
-        /// and a list too short for the index throws ArgumentOutOfRangeException. The list itself
-        /// is kept by reference.
+        /// index; a list too short for the index throws ArgumentOutOfRangeException. The list
+        /// itself is kept by reference.
         /// </summary>
         public ExtrusionWriter(List<Line> ControlObject, StreamWriter OutStream, float LineWidth, float Z, bool? ExposedSegment)
         {
             this.origin = new Point(NumberCodec.GetDouble(5376), NumberCodec.GetDouble(5384), NumberCodec.GetDouble(5392));
             this.outputStream = OutStream;
-            this.ExtrudeTemperature = ((ExtrusionLine)ControlObject[NumberCodec.GetInt(5400)]).ExtrudeTemperature;
+            this.ExtrudeTemperature = ControlObject[NumberCodec.GetInt(5400)].ExtrudeTemperature;
             this.LineWidth = LineWidth;
             this.Z = Z;
             this.controlObject = ControlObject;
@@ -60,9 +59,9 @@ namespace GCodeModels
         {
             // offset is static and set only here, so every writer uses the same XY offset.
             offset = new PointXY(NumberCodec.GetDouble(5404), NumberCodec.GetDouble(5412));
-            PLUSInfill = AreaLookup.Format((PrintingArea)(byte)NumberCodec.GetInt(5420), (char)NumberCodec.GetInt(5424), (char)NumberCodec.GetInt(5428), NumberCodec.GetInt(5432) != 0);
-            PLUSMINUSBrimInfill = AreaLookup.Format((PrintingArea)(byte)NumberCodec.GetInt(5436), (char)NumberCodec.GetInt(5440), (char)NumberCodec.GetInt(5444), NumberCodec.GetInt(5448) != 0);
-            PLUSMINUSBrimContour = AreaLookup.Format((PrintingArea)(byte)NumberCodec.GetInt(5452), (char)NumberCodec.GetInt(5456), (char)NumberCodec.GetInt(5460), NumberCodec.GetInt(5464) != 0);
+            PLUSInfill = AreaLookup.Format((PrintingArea)NumberCodec.GetInt(5420), (char)NumberCodec.GetInt(5424), (char)NumberCodec.GetInt(5428), NumberCodec.GetInt(5432) != 0);
+            PLUSMINUSBrimInfill = AreaLookup.Format((PrintingArea)NumberCodec.GetInt(5436), (char)NumberCodec.GetInt(5440), (char)NumberCodec.GetInt(5444), NumberCodec.GetInt(5448) != 0);
+            PLUSMINUSBrimContour = AreaLookup.Format((PrintingArea)NumberCodec.GetInt(5452), (char)NumberCodec.GetInt(5456), (char)NumberCodec.GetInt(5460), NumberCodec.GetInt(5464) != 0);
         }
         /// <summary>
         /// Unchecked read/write view of ExtrudeK.

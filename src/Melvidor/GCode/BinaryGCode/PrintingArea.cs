@@ -7,26 +7,26 @@ namespace Melvidor.GCode.BinaryGCode
 {
     public enum PrintingArea : byte
     {
-        ModelContour = (byte)0,
-        VisibleInfill = (byte)1,
-        ModelInvisibleContour = (byte)2,
-        InvisibleInfill = (byte)3,
-        SupportContour = (byte)4,
-        SupportInfill = (byte)5,
-        SupportInterfaceContour = (byte)6,
-        SupportInterfaceInfill = (byte)7,
-        SupportSmallContour = (byte)8,
-        SupportSmallInfill = (byte)9,
-        Raft = (byte)10, // 0x0A
-        RaftBottom = (byte)11, // 0x0B
-        RaftBottomSmall = (byte)12, // 0x0C
-        RaftInterface = (byte)13, // 0x0D
-        VisibleTopInfill = (byte)14, // 0x0E
-        VisibleBottomInfill = (byte)15, // 0x0F
-        ZXP2_5 = (byte)16, // 0x10
-        Jump = (byte)252, // 0xFC
-        RetractionBack = (byte)253, // 0xFD
-        RetractionForward = (byte)254, // 0xFE
-        Unknown = (byte)255, // 0xFF
+        ModelContour = 0,
+        VisibleInfill = 1,
+        ModelInvisibleContour = 2,
+        InvisibleInfill = 3,
+        SupportContour = 4,
+        SupportInfill = 5,
+        SupportInterfaceContour = 6,
+        SupportInterfaceInfill = 7,
+        SupportSmallContour = 8,
+        SupportSmallInfill = 9,
+        Raft = 10, // 0x0A
+        RaftBottom = 11, // 0x0B
+        RaftBottomSmall = 12, // 0x0C
+        RaftInterface = 13, // 0x0D
+        VisibleTopInfill = 14, // 0x0E
+        VisibleBottomInfill = 15, // 0x0F
+        ZXP2_5 = 16, // 0x10
+        Jump = 252, // 0xFC
+        RetractionBack = 253, // 0xFD
+        RetractionForward = 254, // 0xFE
+        Unknown = 255, // 0xFF
     }
 }
