@@ -72,14 +72,13 @@ namespace Animation
             foreach (Slice l in AllSlices)
                 newSlices.Add((Slice)l.Clone());
 
-            Timeline s = new Timeline(Thickness);
+            Timeline copy = new Timeline(Thickness);
 
-            s.AllSlices = newSlices;
-            s.Thickness = Thickness;
-            s.Index = Index;
+            copy.AllSlices = newSlices;
+            copy.Thickness = Thickness;
+            copy.Index = Index;
 
-            s.Thickness = Thickness;
-            return s;
+            return copy;
         }
         #endregion
 

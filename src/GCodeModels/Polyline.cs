@@ -29,10 +29,7 @@ namespace GCodeModels
         public Polyline(Point start, Point end)
         {
             this.process = ProcessParameter.travel;
-            List<Point> Points = new List<Point>();
-            Points.Add(start);
-            Points.Add(end);
-            this.points = Points;
+            this.points = new List<Point> { start, end };
         }
 
         /// <summary>
@@ -61,12 +58,11 @@ namespace GCodeModels
 
         /// <summary>
         /// Enumerable.First throws InvalidOperationException on an empty list and
-        /// ArgumentNullException on null, so both fail before any point is converted. The travel
-        /// default is then overwritten by the first point's process.
+        /// ArgumentNullException on null, so both fail before any point is converted. The process
+        /// is the first point's, not travel.
         /// </summary>
         public Polyline(List<PathPoint> Points)
         {
-            this.process = ProcessParameter.travel;
             this.process = Points.First<PathPoint>().Process;
             this.partType = Points.First<PathPoint>().Process;
             this.points = Callbacks.ToPoints(Points);

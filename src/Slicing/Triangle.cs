@@ -54,8 +54,7 @@ namespace Slicing
         public override int GetHashCode()
         {
             // XOR of the three vertex indices ignores their order.
-            int i = VertexA.VertexIndex;
-            return i.GetHashCode() ^ VertexB.VertexIndex.GetHashCode() ^ VertexC.VertexIndex.GetHashCode();
+            return VertexA.VertexIndex.GetHashCode() ^ VertexB.VertexIndex.GetHashCode() ^ VertexC.VertexIndex.GetHashCode();
         }
     }
 }

@@ -46,7 +46,7 @@ namespace Melvidor.Data
 
         public void readXml(String path)
         {
-            sConfiguration sc = sConfiguration.Read(path);
+            sConfiguration.Read(path);
         }
 
         public void writeXml(String path)
