@@ -10,7 +10,7 @@ namespace GCodeModels
     public static class Callbacks
     {
         private static Action<Polyline> CheckSegmentsAroundPointIfAreExitPrimerSegment;
-        private static Func<Polyline, int, Edge> CheckBackwordFloatingSegment;
+        private static Func<Polyline, int, Edge> CheckBackwardFloatingSegment;
 
         /// <summary>
         /// Returns the path points as plain points, in the same order.

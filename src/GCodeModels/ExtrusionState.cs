@@ -17,7 +17,7 @@ namespace GCodeModels
         /// <summary>
         /// These static fields are shared by every instance.
         /// </summary>
-        private static float ExtruderTemperarture;
+        private static float ExtruderTemperature;
         private static int CoolingCount;
         private static int CoolingSpeed;
 

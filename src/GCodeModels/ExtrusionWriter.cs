@@ -13,7 +13,7 @@ namespace GCodeModels
     {
         #region Inner variables
 
-        private static float ExtruderTemperarture;
+        private static float ExtruderTemperature;
         private static int GraduallyChangeSpeed;
         private static int CoolingCount;
         private static float MinimumSpeed;

@@ -20,7 +20,7 @@ namespace Melvidor.Data
         {
         }
 
-        #region Public methods (exisitng)
+        #region Public methods
 
         /// <summary>
         /// Any failure, such as a missing file or denied access, returns an empty string, so an
