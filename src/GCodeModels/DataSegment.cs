@@ -9,7 +9,6 @@ namespace GCodeModels
     using System.Collections.Generic;
 
     using Melvidor.GCode.BinaryGCode;
-    using Slicing;
 
     /// <summary>
     /// Binary block holding a printing area and optional counters.

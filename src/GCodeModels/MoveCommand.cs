@@ -14,8 +14,6 @@ namespace GCodeModels
     using System.Linq;
     using System.Text.RegularExpressions;
 
-    using Melvidor.GCode.BinaryGCode;
-
     /// <summary>
     /// Move command parsed from and written to a G-code line.
     /// </summary>

@@ -1,7 +1,6 @@
 /*
  * Holds one shared XY offset, zero until some caller assigns it.
  */
-using System.Runtime.CompilerServices;
 using System.Drawing;
 
 namespace Slicing

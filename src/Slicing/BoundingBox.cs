@@ -4,17 +4,8 @@
  * fields through the EqualityComparer defaults, equal boxes always hash alike and can serve as
  * dictionary keys.
  */
-using System;
 using System.Collections.Generic;
 using System.Text;
-using System.Linq;
-using System.Linq.Expressions;
-using System.Security.Cryptography;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
-using System.Collections.Generic;
-using Slicing;
 
 namespace Slicing
 {

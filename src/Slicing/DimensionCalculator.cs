@@ -4,14 +4,7 @@
  * values.
  */
 using System;
-using System.Linq;
-using System.Linq.Expressions;
 using System.Globalization;
-using System.Security.Cryptography;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
-using Slicing;
 
 namespace Slicing
 {

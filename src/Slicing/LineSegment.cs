@@ -4,12 +4,6 @@
  * End. Clone builds new end points from each end's three accessors and copies Kind and Role.
  */
 using System;
-using System.Linq.Expressions;
-using System.Security.Cryptography;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
-using Slicing;
 
 namespace Slicing
 {

@@ -1,8 +1,6 @@
 /*
  * Pair of float coordinates set once by the constructor and read-only afterwards.
  */
-using System.Runtime.CompilerServices;
-
 namespace Slicing
 {
     internal sealed class Point2D

@@ -5,7 +5,6 @@
  */
 using System.Collections;
 using System.Collections.Generic;
-using Slicing;
 
 namespace Slicing
 {

@@ -8,13 +8,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
-using System.Security.Cryptography;
-using System.Resources;
-using System.Runtime.CompilerServices;
-using System.Runtime.Versioning;
-using System.Collections.Generic;
-using Slicing;
 
 namespace Slicing
 {

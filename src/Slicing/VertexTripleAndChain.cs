@@ -3,7 +3,6 @@
  * chain of links from first to last.
  */
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 
 namespace Slicing

@@ -2,9 +2,7 @@
  * Reads and writes the settings file through sConfiguration, and can load a whole file as text.
  */
 using System;
-using System.Xml;
 using System.IO;
-using System.Security.Cryptography;
 
 namespace Melvidor.Data
 {

@@ -8,7 +8,6 @@
  * effect only once Read has run, and then they replace what every holder of an sConfiguration
  * sees.
  */
-using System.Linq;
 using System.Text;
 using System.IO;
 using System.Xml.Serialization;
