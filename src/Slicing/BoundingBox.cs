@@ -73,8 +73,8 @@ namespace Slicing
         {
             // The as cast yields null for any other type, and for a box with different type
             // arguments, so those compare unequal.
-            var triple = value as BoundingBox<T0, T1, T2, T3>;
-            return triple == null ? false : (EqualityComparer<T0>.Default.Equals(minX, triple.minX) && EqualityComparer<T1>.Default.Equals(maxX, triple.maxX) && EqualityComparer<T2>.Default.Equals(minY, triple.minY) && EqualityComparer<T3>.Default.Equals(maxY, triple.maxY));
+            var box = value as BoundingBox<T0, T1, T2, T3>;
+            return box == null ? false : (EqualityComparer<T0>.Default.Equals(minX, box.minX) && EqualityComparer<T1>.Default.Equals(maxX, box.maxX) && EqualityComparer<T2>.Default.Equals(minY, box.minY) && EqualityComparer<T3>.Default.Equals(maxY, box.maxY));
         }
 
         public override int GetHashCode()
